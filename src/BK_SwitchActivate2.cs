@@ -1,0 +1,77 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BK_SwitchActivate2 : MonoBehaviour
+{
+	public bool switchOn;
+
+	public int spiderSpawner;
+
+	public GUISkin guiSkin;
+
+	public GameObject thePrefab;
+
+	public bool switchText;
+
+	public BK_SwitchActivate2()
+	{
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			this.switchText = true;
+		}
+	}
+
+	public void OnGUI()
+	{
+		bool scriptbool = true;
+		if (this.switchText == scriptbool)
+		{
+			GUI.skin = this.guiSkin;
+			GUI.color = Color.white;
+			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+		}
+	}
+
+	public void OnTriggerStay(Collider other)
+	{
+		bool boolOn = true;
+		if (Input.GetKeyDown("e") && this.switchOn == boolOn)
+		{
+			this.spiderSpawner = UnityEngine.Random.Range(1, 3);
+			if (this.spiderSpawner == 1)
+			{
+				GameObject.Find("spawn3").SendMessage("spawn");
+			}
+			GameObject.Find("Directional Light").SendMessage("Switch2");
+			GameObject.Find("Spider").SendMessage("Switch2");
+			GameObject.Find("BossSpiter(Clone)").SendMessage("Switch2");
+			GameObject instanteated = UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation) as GameObject;
+			this.switchOn = false;
+			GameObject.Find("SwitchLight1(Clone)").SendMessage("Timer");
+		}
+	}
+
+	public void OnTriggerExit(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			this.switchText = false;
+		}
+	}
+
+	public void LightOn()
+	{
+		this.switchOn = true;
+	}
+
+	public void Main()
+	{
+		this.switchText = false;
+		this.switchOn = true;
+	}
+}

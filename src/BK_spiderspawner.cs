@@ -1,0 +1,25 @@
+using System;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class BK_spiderspawner : MonoBehaviour
+{
+	public GameObject spiterPrefab;
+
+	public BK_spiderspawner()
+	{
+	}
+
+	public void spawn()
+	{
+		Debug.Log("recived message");
+		this.spiter();
+	}
+
+	public void spiter()
+	{
+		Debug.Log("spawn spiter");
+		GameObject instanteated = UnityEngine.Object.Instantiate(this.spiterPrefab, base.transform.position, base.transform.rotation) as GameObject;
+	}
+}

@@ -1,0 +1,30 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class BackToHubDoorOpen : MonoBehaviour
+{
+	public bool KeyOn;
+
+	public BackToHubDoorOpen()
+	{
+	}
+
+	/// <summary>
+	/// Message target set once the key is delivered; nothing here resets it.
+	/// </summary>
+	public void openTheDoorToTheHub()
+	{
+		this.KeyOn = true;
+	}
+
+	public void OnTriggerStay(Collider other)
+	{
+		bool boolkey = true;
+		if (other.tag == "Player" && this.KeyOn == boolkey)
+		{
+			// Runs every physics step while the player stays, restarting "IceDoorOpen" each time.
+			base.GetComponent<Animation>().Play("IceDoorOpen");
+		}
+	}
+}

@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LavaDamage2 : MonoBehaviour
+{
+	public LavaDamage2()
+	{
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Enemy")
+		{
+			Debug.Log("Brakeing Colliosn");
+			GameObject.Find("snake").SendMessage("Damage");
+			GameObject.Find("Lava2").SendMessage("RunNextNum");
+		}
+	}
+}

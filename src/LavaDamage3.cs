@@ -1,0 +1,20 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LavaDamage3 : MonoBehaviour
+{
+	public LavaDamage3()
+	{
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Enemy")
+		{
+			Debug.Log("Brakeing Colliosn");
+			GameObject.Find("snake").SendMessage("Damage");
+			GameObject.Find("Lava3").SendMessage("RunNextNum");
+		}
+	}
+}

@@ -1,0 +1,39 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class LavaTime3 : MonoBehaviour
+{
+	public GameObject lightOn;
+
+	public bool LavaOn;
+
+	public LavaTime3()
+	{
+	}
+
+	public IEnumerator activate()
+	{
+		bool onTime = true;
+		this.LavaOn = true;
+		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+		GameObject.Find("FLAMESPLACEHOLDER").SendMessage("flameOn");
+		yield return new WaitForSeconds(60f);
+		if (this.LavaOn == onTime)
+		{
+			this.RunNextNum();
+			this.LavaOn = false;
+		}
+	}
+
+	public void RunNextNum()
+	{
+		this.LavaOn = false;
+		GameObject.Find("FLAMESPLACEHOLDER").SendMessage("flameOff");
+		GameObject.Find("Lavalight3(Clone)").SendMessage("Destroy");
+		GameObject.Find("Junglefps").SendMessage("nextNumber");
+	}
+}

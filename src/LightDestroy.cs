@@ -1,0 +1,15 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LightDestroy : MonoBehaviour
+{
+	public LightDestroy()
+	{
+	}
+
+	public void Destroy()
+	{
+		UnityEngine.Object.Destroy(base.gameObject);
+	}
+}

@@ -1,0 +1,62 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class LightONOFF3 : MonoBehaviour
+{
+	public GameObject lightOn;
+
+	public bool switchText;
+
+	public GUISkin guiSkin;
+
+	public bool torchIsLit;
+
+	public LightONOFF3()
+	{
+	}
+
+	public void activate()
+	{
+		this.torchIsLit = true;
+		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+	}
+
+	public void OnTriggerEnter(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			this.switchText = true;
+		}
+	}
+
+	public void OnGUI()
+	{
+		bool scriptbool = true;
+		if (this.switchText == scriptbool)
+		{
+			GUI.skin = this.guiSkin;
+			GUI.color = Color.white;
+			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+		}
+	}
+
+	public void OnTriggerStay(Collider other)
+	{
+		bool scriptbool = true;
+		if (Input.GetKeyDown("e") && this.torchIsLit == scriptbool)
+		{
+			GameObject.Find("Lighter3(Clone)").SendMessage("Destroy");
+			GameObject.Find("Lava3").SendMessage("activate");
+			this.torchIsLit = false;
+		}
+	}
+
+	public void OnTriggerExit(Collider other)
+	{
+		if (other.tag == "Player")
+		{
+			this.switchText = false;
+		}
+	}
+}

@@ -1,0 +1,22 @@
+using UnityEngine;
+
+/// <summary>
+/// Debug spawner: pressing c spawns one Spider prefab here.
+/// </summary>
+public class SpiderSpawn : MonoBehaviour {
+
+	public GameObject Spider;
+
+	void Update () {
+	
+		if (Input.GetKeyDown("c"))
+		{
+			GameObject spider = (GameObject) Instantiate(Spider, transform.position, transform.rotation);
+				}
+	}
+
+	void Main () {
+
+	
+	}
+}

@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Spawns one prefab copy each time a Spawn message arrives.
+/// </summary>
+public class SpiderSpawner : MonoBehaviour {
+
+	public GameObject thePrefab;
+
+	void Spawn () {
+	
+		print("Spider");
+
+		GameObject clone = (GameObject) Instantiate(thePrefab, transform.position, transform.rotation);
+	}
+
+	void Main () {
+
+	
+	}
+}

@@ -1,0 +1,17 @@
+using System;
+using UnityEngine;
+
+[Serializable]
+public class lightenstantiate : MonoBehaviour
+{
+	public GameObject lightOn;
+
+	public lightenstantiate()
+	{
+	}
+
+	public void activate()
+	{
+		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+	}
+}
