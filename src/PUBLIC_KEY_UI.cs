@@ -77,7 +77,7 @@ using UnityEngine.SceneManagement;
         }
         //2lock
         if(keysCollected != 2) {
-            GameObject.Find("Ice Door").SendMessage("Lock2");
+            GameObject.Find("IceDoor").SendMessage("Lock2");
         }
         //3 lock
         if(keysCollected != 3) {
@@ -85,7 +85,7 @@ using UnityEngine.SceneManagement;
         }
         //4 lock
         if(keysCollected != 4) {
-            GameObject.Find("Exit Door").SendMessage("Unlock4");
+            GameObject.Find("Exit Door").SendMessage("Lock4");
         }
         
      }

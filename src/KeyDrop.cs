@@ -1,0 +1,39 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+/// <summary>
+/// On "Key Drop" and "KeyHolder": dropTheKey places a copy of the key prefab here, and
+/// RunKeyInstructions shows the key tip for 5 seconds.
+/// </summary>
+[Serializable]
+public class KeyDrop : MonoBehaviour
+{
+	public GameObject key;
+
+	public bool Instructions;
+
+	public KeyDrop()
+	{
+	}
+
+	public void dropTheKey()
+	{
+		GameObject instanteated = UnityEngine.Object.Instantiate(this.key, base.transform.position, base.transform.rotation) as GameObject;
+	}
+
+	public void OnGUI()
+	{
+		if (this.Instructions)
+		{
+			GUI.Label(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)250, (float)500), "The key has dropped. Pick it up to open the next door");
+		}
+	}
+
+	public IEnumerator RunKeyInstructions()
+	{
+		this.Instructions = true;
+		yield return new WaitForSeconds(5f);
+		this.Instructions = false;
+	}
+}
