@@ -278,11 +278,6 @@ namespace UnityEngine
 	{
 		static System.Random generator = new System.Random();
 
-		public static void InitState(int seed)
-		{
-			generator = new System.Random(seed);
-		}
-
 		/// <summary>
 		/// From min up to, not including, max.
 		/// </summary>
