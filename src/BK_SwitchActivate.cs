@@ -40,7 +40,7 @@ public class BK_SwitchActivate : MonoBehaviour
 	public void OnTriggerStay(Collider other)
 	{
 		bool boolOn = true;
-		if (Input.GetKeyDown("e") && this.switchOn == boolOn)
+		if (other.tag == "Player" && Input.GetKeyDown("e") && this.switchOn == boolOn)
 		{
 			// The upper bound is exclusive, so this is 1 or 2: a spider spawns about half the
 			// time.

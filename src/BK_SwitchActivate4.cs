@@ -40,7 +40,7 @@ public class BK_SwitchActivate4 : MonoBehaviour
 	public void OnTriggerStay(Collider other)
 	{
 		bool boolOn = true;
-		if (Input.GetKeyDown("e") && this.switchOn == boolOn)
+		if (other.tag == "Player" && Input.GetKeyDown("e") && this.switchOn == boolOn)
 		{
 			this.spiderSpawner = UnityEngine.Random.Range(1, 3);
 			if (this.spiderSpawner == 1)

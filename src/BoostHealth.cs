@@ -18,18 +18,16 @@ public class BoostHealth : MonoBehaviour
 		if (this.Instruction1)
 		{
 			GUI.Label(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)250, (float)500), "You use your strength to boost your health");
-			// Sent on every OnGUI call during the 3 seconds, which runs several times per frame,
-			// so the boost repeats many times.
-			GameObject.Find("FPSController").SendMessage("HealthBooster2");
 		}
 	}
 
 	/// <summary>
-	/// Shows message one for 3 s, waits 2 s, then raises Instruction2 for 10 s; Instruction2 is not
-	/// drawn here.
+	/// Boosts the player's health once and shows message one for 3 s, waits 2 s, then raises
+	/// Instruction2 for 10 s; Instruction2 is not drawn here.
 	/// </summary>
 	public IEnumerator RunInstructions()
 	{
+		GameObject.Find("FPSController").SendMessage("HealthBooster2");
 		this.Instruction1 = true;
 		yield return new WaitForSeconds(3f);
 		this.Instruction1 = false;

@@ -30,6 +30,15 @@ public class BossSpiterHealth : MonoBehaviour {
 
 	}
 
+	void OnTriggerExit (Collider other)
+	{
+		if(other.tag=="Player"){
+
+			ableToAttack=false;
+
+		}
+	}
+
 	/// <summary>
 	/// OnTriggerStay runs as a coroutine here, so the two-second wait delays the hit without
 	/// stalling the physics step.

@@ -129,11 +129,11 @@ public class Move : MonoBehaviour {
 	}
 
 	/// <summary>
-	/// Each Fire1 press while staying costs one health and adds one toward the 25-hit reset.
+	/// Each Fire1 press while the player stays costs one health and adds one toward the 25-hit reset.
 	/// </summary>
-	void OnTriggerStay (object InTrigger)
+	void OnTriggerStay (Collider other)
 	{
-		if (Input.GetButtonDown ("Fire1")) {
+		if (other.tag=="Player" && Input.GetButtonDown ("Fire1")) {
 
 			Health--;
 			AmountOfHits++;

@@ -32,9 +32,9 @@ public class SwichOn3 : MonoBehaviour {
 		
 	}
 
-	void OnTriggerStay (object InTrigger)
+	void OnTriggerStay (Collider other)
 	{
-		if (Input.GetKeyDown("e") && ClickOnce) {
+		if (other.tag=="Player" && Input.GetKeyDown("e") && ClickOnce) {
 
 			// Each re-armed press wakes the next spider: press 1 wakes WorkingSpider3, press 4
 			// wakes WorkingSpider3.4; a fifth press wakes none.

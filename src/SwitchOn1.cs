@@ -32,9 +32,9 @@ public class SwitchOn1 : MonoBehaviour {
 		
 	}
 	
-	void OnTriggerStay (object InTrigger)
+	void OnTriggerStay (Collider other)
 	{
-		if (Input.GetKeyDown("e") && ClickOnce) {
+		if (other.tag=="Player" && Input.GetKeyDown("e") && ClickOnce) {
 
 			// Press count picks the spider: 1 wakes WorkingSpider1, 2 wakes WorkingSpider1.2, up
 			// to 4; later presses wake none.

@@ -33,9 +33,9 @@ public class SwitchOn2 : MonoBehaviour {
 		
 	}
 
-	void OnTriggerStay (object InTrigger)
+	void OnTriggerStay (Collider other)
 	{
-		if (Input.GetKeyDown("e") && ClickOnce) {
+		if (other.tag=="Player" && Input.GetKeyDown("e") && ClickOnce) {
 
 			// Press count selects the spider: 1 wakes WorkingSpider2, 3 wakes WorkingSpider2.3;
 			// past 4 nothing new wakes.

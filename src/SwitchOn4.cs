@@ -33,9 +33,9 @@ public class SwitchOn4 : MonoBehaviour {
 		
 	}
 
-	void OnTriggerStay (object InTrigger)
+	void OnTriggerStay (Collider other)
 	{
-		if (Input.GetKeyDown("e") && ClickOnce) {
+		if (other.tag=="Player" && Input.GetKeyDown("e") && ClickOnce) {
 
 			// Press count selects the spider: 1 wakes WorkingSpider4, 2 wakes WorkingSpider4.2;
 			// past 4 nothing new wakes.

@@ -200,7 +200,8 @@ namespace UnityEngine
 
 		/// <summary>
 		/// Finds the method (public or not) by name, with no parameter or, given an argument, one;
-		/// a script's exception is logged and the frame goes on.
+		/// a trigger message whose parameter is not a Collider is refused, once logged; a script's
+		/// exception is logged and the frame goes on.
 		/// </summary>
 		static bool Call(Component component, string name, object argument)
 		{
@@ -214,6 +215,12 @@ namespace UnityEngine
 			}
 			if (method == null || (argument == null && method.GetParameters().Length == 1))
 			{
+				return false;
+			}
+			if (argument != null && method.GetParameters().Length == 1 && method.GetParameters()[0].ParameterType != typeof(Collider))
+			{
+				methods[(type, name)] = null;
+				Write("Script error: " + type.Name + "." + name + " must take a Collider; the message is ignored");
 				return false;
 			}
 			try

@@ -26,7 +26,8 @@ public class TipsAndMenuTests : Scene
 		Assert.Contains(flicker, Engine.Labels);
 		Engine.Run(4);
 		Assert.Equal(new[] { flicker, boost }, Engine.Labels);
-		Assert.True(health.health > 100);
+		// Each of the two boost tips raises health once, not once a frame.
+		Assert.Equal(102, health.health);
 		Engine.Run(4);
 		Assert.StartsWith("The Rain will cause your torch to go out.", Assert.Single(Engine.Labels));
 		Engine.Run(10);
