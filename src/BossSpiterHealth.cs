@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Collections;
-using System.Collections;
 
 /// <summary>
 /// Boss hit points plus one-shot flags; each flag lets its health band fire the light-and-door
