@@ -28,8 +28,7 @@ public class BK_SwitchActivate3 : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool scriptbool = true;
-		if (this.switchText == scriptbool)
+		if (this.switchText)
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
@@ -39,8 +38,7 @@ public class BK_SwitchActivate3 : MonoBehaviour
 
 	public void OnTriggerStay(Collider other)
 	{
-		bool boolOn = true;
-		if (other.tag == "Player" && Input.GetKeyDown("e") && this.switchOn == boolOn)
+		if (other.tag == "Player" && Input.GetKeyDown("e") && this.switchOn)
 		{
 			this.spiderSpawner = UnityEngine.Random.Range(1, 3);
 			if (this.spiderSpawner == 1)

@@ -20,8 +20,7 @@ public class BackToHubDoorOpen : MonoBehaviour
 
 	public void OnTriggerStay(Collider other)
 	{
-		bool boolkey = true;
-		if (other.tag == "Player" && this.KeyOn == boolkey)
+		if (other.tag == "Player" && this.KeyOn)
 		{
 			// Runs every physics step while the player stays, restarting "IceDoorOpen" each time.
 			base.GetComponent<Animation>().Play("IceDoorOpen");

@@ -12,9 +12,7 @@ public class BossSpiter : MonoBehaviour {
 
 	void Update () {
 
-		bool Temp = true;
-
-		if (Switch10 == Temp && Switch20 == Temp && Switch30 == Temp && Switch40 == Temp)
+		if (Switch10 && Switch20 && Switch30 && Switch40)
 			transform.GetComponent<NavMeshAgent>().destination = transform.position;
 		else
 			transform.GetComponent<NavMeshAgent>().destination = target.position;

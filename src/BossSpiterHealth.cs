@@ -44,8 +44,7 @@ public class BossSpiterHealth : MonoBehaviour {
 	/// </summary>
 	IEnumerator OnTriggerStay (Collider other)
 	{
-		bool Temp = true;
-		if (ableToAttack == Temp && Input.GetButtonDown ("Fire1")) 
+		if (ableToAttack && Input.GetButtonDown ("Fire1")) 
 		{
 			
 			// A click counts only if Fire1 goes down on a physics step while the player stays
@@ -57,11 +56,9 @@ public class BossSpiterHealth : MonoBehaviour {
 
 	void Update(){
 
-		bool Temp = true;
-
 		// Band 75..51: the first drop below 76 unstuns the boss and clears all four switch lights
 		// on "Spider" and "Directional Light".
-		if (BossHealth <= 75 && BossHealth>50 && FirstTime == Temp) {
+		if (BossHealth <= 75 && BossHealth>50 && FirstTime) {
 
 
 			GameObject.Find("BossSpiter(Clone)").SendMessage("Unstun");
@@ -82,7 +79,7 @@ public class BossSpiterHealth : MonoBehaviour {
 
 
 		// Band 50..26, same reset as the first band, guarded by SecondTime.
-		if (BossHealth <= 50 && BossHealth > 25 && SecondTime == Temp) {
+		if (BossHealth <= 50 && BossHealth > 25 && SecondTime) {
 
 
 			GameObject.Find("BossSpiter(Clone)").SendMessage("Unstun");
@@ -101,7 +98,7 @@ public class BossSpiterHealth : MonoBehaviour {
 		}
 
 		// Band 25..1, same reset again, guarded by ThirdTime.
-		if (BossHealth <= 25 && BossHealth > 0 && ThirdTime == Temp) {
+		if (BossHealth <= 25 && BossHealth > 0 && ThirdTime) {
 
 
 			GameObject.Find("BossSpiter(Clone)").SendMessage("Unstun");
@@ -121,7 +118,7 @@ public class BossSpiterHealth : MonoBehaviour {
 
 
 		// Death needs FourthTime true as well, so health at zero alone leaves the object alive.
-		if(BossHealth<=0 && FourthTime == Temp){
+		if(BossHealth<=0 && FourthTime){
 			Destroy (this.gameObject);
 		}
 

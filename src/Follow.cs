@@ -50,14 +50,12 @@ public class Follow : MonoBehaviour {
 	IEnumerator OnTriggerStay (Collider other)
 	{
 	
-		bool Temp = true;
-
 		// Forced true every stay step, so the check below depends only on Fire1.
 		AbleToAttack = true;
 
 		print (" Staying in the Trigger ");
 
-		if (AbleToAttack == Temp && Input.GetButtonDown ("Fire1")) 
+		if (AbleToAttack && Input.GetButtonDown ("Fire1")) 
 		{
 			
 			yield return new WaitForSeconds(2);

@@ -59,8 +59,7 @@ public class HubDoorUnlock : MonoBehaviour
 
 	public void OnTriggerStay(Collider other)
 	{
-		bool boolkey = true;
-		if (other.tag == "Player" && this.KeyOn == boolkey)
+		if (other.tag == "Player" && this.KeyOn)
 		{
 			base.GetComponent<Animation>().Play(this.doorAnimation);
 		}

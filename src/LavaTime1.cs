@@ -19,7 +19,6 @@ public class LavaTime1 : MonoBehaviour
 	/// </summary>
 	public IEnumerator activate()
 	{
-		bool onTime = true;
 		this.LavaOn = true;
 		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
 		Debug.Log("before flame");
@@ -27,7 +26,7 @@ public class LavaTime1 : MonoBehaviour
 		yield return new WaitForSeconds(60f);
 		// LavaOn is cleared by RunNextNum on a hit, so this check stops the timeout from advancing
 		// the cycle a second time.
-		if (this.LavaOn == onTime)
+		if (this.LavaOn)
 		{
 			this.RunNextNum();
 			this.LavaOn = false;

@@ -15,13 +15,12 @@ public class LavaTime2 : MonoBehaviour
 
 	public IEnumerator activate()
 	{
-		bool onTime = true;
 		this.LavaOn = true;
 		Debug.Log("activate");
 		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
 		GameObject.Find("FLAMESPLACEHOLDER").SendMessage("flameOn");
 		yield return new WaitForSeconds(60f);
-		if (this.LavaOn == onTime)
+		if (this.LavaOn)
 		{
 			this.RunNextNum();
 			this.LavaOn = false;

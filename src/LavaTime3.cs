@@ -15,12 +15,11 @@ public class LavaTime3 : MonoBehaviour
 
 	public IEnumerator activate()
 	{
-		bool onTime = true;
 		this.LavaOn = true;
 		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
 		GameObject.Find("FLAMESPLACEHOLDER").SendMessage("flameOn");
 		yield return new WaitForSeconds(60f);
-		if (this.LavaOn == onTime)
+		if (this.LavaOn)
 		{
 			this.RunNextNum();
 			this.LavaOn = false;

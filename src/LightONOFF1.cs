@@ -35,8 +35,7 @@ public class LightONOFF1 : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool scriptbool = true;
-		if (this.switchText == scriptbool)
+		if (this.switchText)
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
@@ -48,11 +47,10 @@ public class LightONOFF1 : MonoBehaviour
 
 	public void OnTriggerStay(Collider other)
 	{
-		bool scriptbool = true;
 		// GetKeyDown is true for one frame, and OnTriggerStay runs on physics steps, so a press
 		// can be missed or, with several colliders inside, seen more than once before torchIsLit
 		// is cleared.
-		if (Input.GetKeyDown("e") && this.torchIsLit == scriptbool)
+		if (Input.GetKeyDown("e") && this.torchIsLit)
 		{
 			// Relies on the torch prefab spawning as "Lighter1(Clone)".
 			GameObject.Find("Lighter1(Clone)").SendMessage("Destroy");

@@ -32,8 +32,7 @@ public class LightONOFF2 : MonoBehaviour
 
 	public void OnGUI()
 	{
-		bool scriptbool = true;
-		if (this.switchText == scriptbool)
+		if (this.switchText)
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
@@ -43,8 +42,7 @@ public class LightONOFF2 : MonoBehaviour
 
 	public void OnTriggerStay(Collider other)
 	{
-		bool scriptbool = true;
-		if (Input.GetKeyDown("e") && this.torchIsLit == scriptbool)
+		if (Input.GetKeyDown("e") && this.torchIsLit)
 		{
 			GameObject.Find("Lighter2(Clone)").SendMessage("Destroy");
 			GameObject.Find("Lava2").SendMessage("activate");

@@ -21,10 +21,8 @@ public class Move : MonoBehaviour {
 
 	void Update () {
 
-		bool Temp = true;
-
 		// All four switch flags true starts the move toward target and cancels the retreat.
-		if (Switch10 == Temp && Switch20 == Temp && Switch30 == Temp && Switch40 == Temp) {
+		if (Switch10 && Switch20 && Switch30 && Switch40) {
 
 
 			hit2 = false;
@@ -32,7 +30,7 @@ public class Move : MonoBehaviour {
 		
 				}
 
-		if (hit == Temp) {
+		if (hit) {
 
 			float step = speed * Time.deltaTime;
 			transform.position = Vector3.MoveTowards (transform.position, target.position, step);
@@ -81,7 +79,7 @@ public class Move : MonoBehaviour {
 			AmountOfHits=0;
 
 		}
-		if (hit2 == Temp) {
+		if (hit2) {
 
 			float step = speed * Time.deltaTime;
 			transform.position = Vector3.MoveTowards (transform.position, target2.position, step);

@@ -157,29 +157,27 @@ using UnityEngine.SceneManagement;
      /// scene is loaded.
      /// </summary>
      public virtual void CheckPointSystem () {
-         bool @as;
-         @as = true;
-         if(Checkpoint1 == @as ) {
+         if(Checkpoint1) {
              SceneManager.LoadScene(CP1Level);
          }
          else {
-             if(Checkpoint2 == @as ) {
+             if(Checkpoint2) {
                  SceneManager.LoadScene(CP2Level);
              }
              else {
-                 if(Checkpoint3 == @as ) {
+                 if(Checkpoint3) {
                      SceneManager.LoadScene(CP3Level);
                  }
                  else {
-                     if(Checkpoint4 == @as ) {
+                     if(Checkpoint4) {
                          SceneManager.LoadScene(CP4Level);
                      }
                      else {
-                         if(Checkpoint5 == @as ) {
+                         if(Checkpoint5) {
                              SceneManager.LoadScene(CP5Level);
                          }
                          else {
-                             if(Checkpoint6 == @as ) {
+                             if(Checkpoint6) {
                                  SceneManager.LoadScene(CP6Level);
                              }
                          }

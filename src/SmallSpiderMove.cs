@@ -8,12 +8,10 @@ public class SmallSpiderMove : MonoBehaviour {
 
 	void Update () {
 	
-		bool Temp = true;
-
 		// Twenty MoveTowards steps per frame make the spider move twenty times speed.
 		for (int i = 0; i<20; i++) {
 
-		if (move == Temp) {
+		if (move) {
 
 			float step = speed * Time.deltaTime;
 			transform.position = Vector3.MoveTowards (transform.position, target.position, step);

@@ -28,22 +28,19 @@ public class SnakeFollow : MonoBehaviour {
 	}
 	
 	public virtual void Update () {
-		bool @as;
-		
-		@as = true;
-		if ( torchIsOn == @as && !TorchLit ) {
+		if ( torchIsOn && !TorchLit ) {
 			TorchLit = true;
 			Debug.Log("Torchlit Set Back to true");
 		}
 		
-		if ( !torchIsOn && TorchLit == @as ) {
+		if ( !torchIsOn && TorchLit ) {
 			TorchLit = false;
 			Debug.Log("Torchlit has been set back to  false");
 		}
 		
 		// While FollowPlayer is false, a lit torch sends the snake to target and an unlit torch
 		// sends it to Target2. While FollowPlayer is true, the destination is left unchanged.
-		if ( !FollowPlayer && TorchLit == @as ) {
+		if ( !FollowPlayer && TorchLit ) {
 			this.transform.GetComponent<NavMeshAgent>().destination = target.position;
 		}
 		
@@ -74,12 +71,10 @@ public class SnakeFollow : MonoBehaviour {
 	/// later.
 	/// </summary>
 	public virtual IEnumerator OnTriggerStay ( Collider other  ) {
-		bool @as;
 		AbleToAttack = true;
 		Debug.Log(" Staying in the Trigger ");
 		
-		@as = true;
-		if ( AbleToAttack == @as && Input.GetButtonDown("Fire1")) {
+		if ( AbleToAttack && Input.GetButtonDown("Fire1")) {
 			yield return new WaitForSeconds(2);
 			Health -- ;
 			Debug.Log(" health down one ");

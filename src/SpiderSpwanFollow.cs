@@ -17,10 +17,8 @@ public class SpiderSpwanFollow : MonoBehaviour {
 
 	void Update () {
 
-		bool Temp = true;
-		
 		// Both the player entering the trigger and an activation are needed before pathing starts.
-		if (FollowPlayer==false && Activated == Temp)
+		if (FollowPlayer==false && Activated)
 			transform.GetComponent<NavMeshAgent>().destination = target.position;
 
 		if (Health <= 0) {
@@ -56,15 +54,13 @@ public class SpiderSpwanFollow : MonoBehaviour {
 	IEnumerator OnTriggerStay (Collider other)
 	{
 		
-		bool Temp = true;
-		
 		AbleToAttack = true;
 		
 		print (" Staying in the Trigger ");
 		
 		// Clicks before activation do nothing; afterwards each counts one health, two seconds
 		// later.
-		if (AbleToAttack == Temp && Input.GetButtonDown ("Fire1") && Activated == Temp) 
+		if (AbleToAttack && Input.GetButtonDown ("Fire1") && Activated) 
 		{
 			
 			yield return new WaitForSeconds(2);

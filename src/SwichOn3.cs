@@ -96,9 +96,7 @@ public class SwichOn3 : MonoBehaviour {
 
 	void OnGUI() {
 		
-		bool Temp = true;
-		
-		if (switchText == Temp) {
+		if (switchText) {
 			
 			GUI.skin = guiSkin;
 			

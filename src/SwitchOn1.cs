@@ -97,9 +97,7 @@ public class SwitchOn1 : MonoBehaviour {
 
 	void OnGUI() {
 		
-		bool Temp = true;
-		
-		if (switchText == Temp) {
+		if (switchText) {
 			
 			GUI.skin = guiSkin;
 			

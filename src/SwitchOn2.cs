@@ -98,9 +98,7 @@ public class SwitchOn2 : MonoBehaviour {
 
 	void OnGUI() {
 		
-		bool Temp = true;
-		
-		if (switchText == Temp) {
+		if (switchText) {
 			
 			GUI.skin = guiSkin;
 			

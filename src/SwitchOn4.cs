@@ -97,9 +97,7 @@ public class SwitchOn4 : MonoBehaviour {
 
 	void OnGUI() {
 		
-		bool Temp = true;
-		
-		if (switchText == Temp) {
+		if (switchText) {
 			
 			GUI.skin = guiSkin;
 			

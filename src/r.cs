@@ -23,13 +23,12 @@ public bool clickOnce = true;
 	void flameOn ()
 
 	{
-		bool temp = true;
 			print ("flameOn");
 			ONOFF = true;
 
 		
 			// clickOnce stops a second flameOn from stacking another flame clone.
-			if (ONOFF == temp && clickOnce == temp) {
+			if (ONOFF && clickOnce) {
 
 			Transform clone = ((GameObject)Instantiate (Flames, transform.position, transform.rotation)).transform;
 			clone.parent = (transform);

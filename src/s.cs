@@ -10,13 +10,11 @@ public class s : MonoBehaviour {
 
 	void Switch1 () {
 
-		bool Temp = true;
-
 		ONSwitch1 = true;
 
 		// Only the switch completing the set spawns; a switch pressed again while all four are on
 		// spawns another copy.
-		if (ONSwitch1 == Temp && ONSwitch2 == Temp && ONSwitch3 == Temp && ONSwitch4 == Temp) {
+		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 		
 			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
 
@@ -28,11 +26,9 @@ public class s : MonoBehaviour {
 
 	void Switch2 () {
 		
-		bool Temp = true;
-		
 		ONSwitch2 = true;
 		
-		if (ONSwitch1 == Temp && ONSwitch2 == Temp && ONSwitch3 == Temp && ONSwitch4 == Temp) {
+		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 			
 			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
 			
@@ -43,11 +39,9 @@ public class s : MonoBehaviour {
 
 	void Switch3 () {
 		
-		bool Temp = true;
-		
 		ONSwitch3 = true;
 		
-		if (ONSwitch1 == Temp && ONSwitch2 == Temp && ONSwitch3 == Temp && ONSwitch4 == Temp) {
+		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 			
 			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
 			
@@ -58,11 +52,9 @@ public class s : MonoBehaviour {
 
 	void Switch4 () {
 		
-		bool Temp = true;
-		
 		ONSwitch4 = true;
 		
-		if (ONSwitch1 == Temp && ONSwitch2 == Temp && ONSwitch3 == Temp && ONSwitch4 == Temp) {
+		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 			
 			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
 			
