@@ -32,7 +32,7 @@ public class BK_SwitchActivate : MonoBehaviour
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
-			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+			GUI.Label(new Rect(1000, 800, 150, 500), "click e to activate");
 		}
 	}
 
@@ -52,7 +52,7 @@ public class BK_SwitchActivate : MonoBehaviour
 			GameObject.Find("BossSpiter(Clone)").SendMessage("Switch1");
 			// The prefab spawned here must be named "SwitchLight" so the lookup below finds its
 			// clone.
-			GameObject instanteated = UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation) as GameObject;
+			UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation);
 			// Disarmed before the timer starts; LightOn is the only way it is armed again.
 			this.switchOn = false;
 			GameObject.Find("SwitchLight(Clone)").SendMessage("Timer");

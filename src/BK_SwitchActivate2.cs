@@ -32,7 +32,7 @@ public class BK_SwitchActivate2 : MonoBehaviour
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
-			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+			GUI.Label(new Rect(1000, 800, 150, 500), "click e to activate");
 		}
 	}
 
@@ -48,7 +48,7 @@ public class BK_SwitchActivate2 : MonoBehaviour
 			GameObject.Find("Directional Light").SendMessage("Switch2");
 			GameObject.Find("Spider").SendMessage("Switch2");
 			GameObject.Find("BossSpiter(Clone)").SendMessage("Switch2");
-			GameObject instanteated = UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation) as GameObject;
+			UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation);
 			this.switchOn = false;
 			GameObject.Find("SwitchLight1(Clone)").SendMessage("Timer");
 		}

@@ -32,7 +32,7 @@ public class BK_SwitchActivate3 : MonoBehaviour
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
-			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+			GUI.Label(new Rect(1000, 800, 150, 500), "click e to activate");
 		}
 	}
 
@@ -48,7 +48,7 @@ public class BK_SwitchActivate3 : MonoBehaviour
 			GameObject.Find("Directional Light").SendMessage("Switch3");
 			GameObject.Find("Spider").SendMessage("Switch3");
 			GameObject.Find("BossSpiter(Clone)").SendMessage("Switch3");
-			GameObject instanteated = UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation) as GameObject;
+			UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation);
 			this.switchOn = false;
 			GameObject.Find("switchLight2(Clone)").SendMessage("Timer");
 		}

@@ -32,7 +32,7 @@ public class BK_SwitchActivate4 : MonoBehaviour
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
-			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+			GUI.Label(new Rect(1000, 800, 150, 500), "click e to activate");
 		}
 	}
 
@@ -45,7 +45,7 @@ public class BK_SwitchActivate4 : MonoBehaviour
 			{
 				GameObject.Find("spawn4").SendMessage("spawn");
 			}
-			GameObject instanteated = UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation) as GameObject;
+			UnityEngine.Object.Instantiate(this.thePrefab, base.transform.position, base.transform.rotation);
 			GameObject.Find("Directional Light").SendMessage("Switch4");
 			GameObject.Find("Spider").SendMessage("Switch4");
 			GameObject.Find("BossSpiter(Clone)").SendMessage("Switch4");

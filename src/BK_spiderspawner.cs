@@ -19,6 +19,6 @@ public class BK_spiderspawner : MonoBehaviour
 	public void spiter()
 	{
 		Debug.Log("spawn spiter");
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.spiterPrefab, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.spiterPrefab, base.transform.position, base.transform.rotation);
 	}
 }

@@ -17,7 +17,7 @@ public class BoostHealth : MonoBehaviour
 	{
 		if (this.Instruction1)
 		{
-			GUI.Label(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)250, (float)500), "You use your strength to boost your health");
+			GUI.Label(new Rect(Screen.width / 2, Screen.height / 2, 250, 500), "You use your strength to boost your health");
 		}
 	}
 

@@ -19,14 +19,14 @@ public class KeyDrop : MonoBehaviour
 
 	public void dropTheKey()
 	{
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.key, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.key, base.transform.position, base.transform.rotation);
 	}
 
 	public void OnGUI()
 	{
 		if (this.Instructions)
 		{
-			GUI.Label(new Rect((float)(Screen.width / 2), (float)(Screen.height / 2), (float)250, (float)500), "The key has dropped. Pick it up to open the next door");
+			GUI.Label(new Rect(Screen.width / 2, Screen.height / 2, 250, 500), "The key has dropped. Pick it up to open the next door");
 		}
 	}
 

@@ -20,7 +20,7 @@ public class LavaTime1 : MonoBehaviour
 	public IEnumerator activate()
 	{
 		this.LavaOn = true;
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation);
 		Debug.Log("before flame");
 		GameObject.Find("FLAMESPLACEHOLDER").SendMessage("flameOn");
 		yield return new WaitForSeconds(60f);

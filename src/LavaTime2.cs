@@ -17,7 +17,7 @@ public class LavaTime2 : MonoBehaviour
 	{
 		this.LavaOn = true;
 		Debug.Log("activate");
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation);
 		GameObject.Find("FLAMESPLACEHOLDER").SendMessage("flameOn");
 		yield return new WaitForSeconds(60f);
 		if (this.LavaOn)

@@ -16,7 +16,7 @@ public class LavaTime3 : MonoBehaviour
 	public IEnumerator activate()
 	{
 		this.LavaOn = true;
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation);
 		GameObject.Find("FLAMESPLACEHOLDER").SendMessage("flameOn");
 		yield return new WaitForSeconds(60f);
 		if (this.LavaOn)

@@ -22,7 +22,7 @@ public class LightONOFF1 : MonoBehaviour
 	public void activate()
 	{
 		this.torchIsLit = true;
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation);
 	}
 
 	public void OnTriggerEnter(Collider other)
@@ -41,7 +41,7 @@ public class LightONOFF1 : MonoBehaviour
 			GUI.color = Color.white;
 			// Fixed pixel position, so the prompt sits off screen on displays smaller than about
 			// 1000 by 800.
-			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+			GUI.Label(new Rect(1000, 800, 150, 500), "click e to activate");
 		}
 	}
 

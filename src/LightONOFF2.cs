@@ -19,7 +19,7 @@ public class LightONOFF2 : MonoBehaviour
 	public void activate()
 	{
 		this.torchIsLit = true;
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation);
 	}
 
 	public void OnTriggerEnter(Collider other)
@@ -36,7 +36,7 @@ public class LightONOFF2 : MonoBehaviour
 		{
 			GUI.skin = this.guiSkin;
 			GUI.color = Color.white;
-			GUI.Label(new Rect((float)1000, (float)800, (float)150, (float)500), "click e to activate");
+			GUI.Label(new Rect(1000, 800, 150, 500), "click e to activate");
 		}
 	}
 

@@ -11,7 +11,7 @@ public class SpiderSpawn : MonoBehaviour {
 	
 		if (Input.GetKeyDown("c"))
 		{
-			GameObject spider = (GameObject) Instantiate(Spider, transform.position, transform.rotation);
+			Instantiate(Spider, transform.position, transform.rotation);
 				}
 	}
 

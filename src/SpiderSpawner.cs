@@ -11,7 +11,7 @@ public class SpiderSpawner : MonoBehaviour {
 	
 		print("Spider");
 
-		GameObject clone = (GameObject) Instantiate(thePrefab, transform.position, transform.rotation);
+		Instantiate(thePrefab, transform.position, transform.rotation);
 	}
 
 	void Main () {

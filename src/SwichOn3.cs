@@ -40,7 +40,7 @@ public class SwichOn3 : MonoBehaviour {
 			// wakes WorkingSpider3.4; a fifth press wakes none.
 			clicks++;
 
-			GameObject clone = (GameObject) Instantiate (thePrefab, this.transform.position, this.transform.rotation);
+			Instantiate (thePrefab, this.transform.position, this.transform.rotation);
 
 			ClickOnce = false;
 

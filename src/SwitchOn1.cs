@@ -40,7 +40,7 @@ public class SwitchOn1 : MonoBehaviour {
 			// to 4; later presses wake none.
 			clicks++;
 
-			GameObject clone = (GameObject) Instantiate (thePrefab, this.transform.position, this.transform.rotation);
+			Instantiate (thePrefab, this.transform.position, this.transform.rotation);
 
 			GameObject.Find ("overLight").SendMessage ("Switch1");
 			GameObject.Find ("SpiderDoor1").SendMessage ("Open");

@@ -41,7 +41,7 @@ public class SwitchOn2 : MonoBehaviour {
 			// past 4 nothing new wakes.
 			clicks++;
 
-			GameObject clone = (GameObject) Instantiate (thePrefab, this.transform.position, this.transform.rotation);
+			Instantiate (thePrefab, this.transform.position, this.transform.rotation);
 			
 			GameObject.Find ("overLight").SendMessage ("Switch2");
 			GameObject.Find ("Boss").SendMessage ("Switch2");

@@ -41,7 +41,7 @@ public class SwitchOn4 : MonoBehaviour {
 			// past 4 nothing new wakes.
 			clicks++;
 
-			GameObject clone = (GameObject) Instantiate (thePrefab, this.transform.position, this.transform.rotation);
+			Instantiate (thePrefab, this.transform.position, this.transform.rotation);
 
 			ClickOnce = false;
 

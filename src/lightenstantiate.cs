@@ -12,6 +12,6 @@ public class lightenstantiate : MonoBehaviour
 
 	public void activate()
 	{
-		GameObject instanteated = UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation) as GameObject;
+		UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation);
 	}
 }

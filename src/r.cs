@@ -31,7 +31,7 @@ public bool clickOnce = true;
 			if (ONOFF && clickOnce) {
 
 			Transform clone = ((GameObject)Instantiate (Flames, transform.position, transform.rotation)).transform;
-			clone.parent = (transform);
+			clone.parent = transform;
 				GameObject.Find("snake").SendMessage("Onfollow");
 
 			clickOnce=false;

@@ -16,7 +16,7 @@ public class s : MonoBehaviour {
 		// spawns another copy.
 		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 		
-			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
+			Instantiate(DirectionalLight, transform.position, transform.rotation);
 
 		
 		}
@@ -30,7 +30,7 @@ public class s : MonoBehaviour {
 		
 		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 			
-			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
+			Instantiate(DirectionalLight, transform.position, transform.rotation);
 			
 			
 		}
@@ -43,7 +43,7 @@ public class s : MonoBehaviour {
 		
 		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 			
-			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
+			Instantiate(DirectionalLight, transform.position, transform.rotation);
 			
 			
 		}
@@ -56,7 +56,7 @@ public class s : MonoBehaviour {
 		
 		if (ONSwitch1 && ONSwitch2 && ONSwitch3 && ONSwitch4) {
 			
-			GameObject clone = (GameObject) Instantiate(DirectionalLight, transform.position, transform.rotation);
+			Instantiate(DirectionalLight, transform.position, transform.rotation);
 			
 			
 		}
