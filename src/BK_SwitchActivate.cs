@@ -14,10 +14,6 @@ public class BK_SwitchActivate : MonoBehaviour
 
 	public bool switchText;
 
-	public BK_SwitchActivate()
-	{
-	}
-
 	public void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Player")

@@ -14,10 +14,6 @@ public class BK_SwitchActivate2 : MonoBehaviour
 
 	public bool switchText;
 
-	public BK_SwitchActivate2()
-	{
-	}
-
 	public void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Player")

@@ -14,10 +14,6 @@ public class BK_SwitchActivate3 : MonoBehaviour
 
 	public bool switchText;
 
-	public BK_SwitchActivate3()
-	{
-	}
-
 	public void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Player")

@@ -14,10 +14,6 @@ public class BK_SwitchActivate4 : MonoBehaviour
 
 	public bool switchText;
 
-	public BK_SwitchActivate4()
-	{
-	}
-
 	public void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Player")

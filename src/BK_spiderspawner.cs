@@ -6,10 +6,6 @@ public class BK_spiderspawner : MonoBehaviour
 {
 	public GameObject spiterPrefab;
 
-	public BK_spiderspawner()
-	{
-	}
-
 	public void spawn()
 	{
 		Debug.Log("recived message");

@@ -6,10 +6,6 @@ public class BackToHubDoorOpen : MonoBehaviour
 {
 	public bool KeyOn;
 
-	public BackToHubDoorOpen()
-	{
-	}
-
 	/// <summary>
 	/// Message target set once the key is delivered; nothing here resets it.
 	/// </summary>

@@ -9,10 +9,6 @@ public class BoostHealth : MonoBehaviour
 
 	public bool Instruction2;
 
-	public BoostHealth()
-	{
-	}
-
 	public void OnGUI()
 	{
 		if (this.Instruction1)

@@ -13,10 +13,6 @@ public class HubDoorUnlock : MonoBehaviour
 
 	public string doorAnimation;
 
-	public HubDoorUnlock()
-	{
-	}
-
 	public void Unlock1()
 	{
 		this.KeyOn = true;

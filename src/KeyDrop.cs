@@ -13,10 +13,6 @@ public class KeyDrop : MonoBehaviour
 
 	public bool Instructions;
 
-	public KeyDrop()
-	{
-	}
-
 	public void dropTheKey()
 	{
 		UnityEngine.Object.Instantiate(this.key, base.transform.position, base.transform.rotation);

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LavaDamage1 : MonoBehaviour
 {
-	public LavaDamage1()
-	{
-	}
-
 	public void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Enemy")

@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LavaDamage2 : MonoBehaviour
 {
-	public LavaDamage2()
-	{
-	}
-
 	public void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Enemy")

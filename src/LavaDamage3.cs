@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LavaDamage3 : MonoBehaviour
 {
-	public LavaDamage3()
-	{
-	}
-
 	public void OnTriggerEnter(Collider other)
 	{
 		if (other.tag == "Enemy")

@@ -9,10 +9,6 @@ public class LavaTime1 : MonoBehaviour
 
 	public bool LavaOn;
 
-	public LavaTime1()
-	{
-	}
-
 	/// <summary>
 	/// Run as a coroutine; a plain SendMessage("activate") reaches this method but the body only
 	/// runs if started with StartCoroutine.

@@ -9,10 +9,6 @@ public class LavaTime2 : MonoBehaviour
 
 	public bool LavaOn;
 
-	public LavaTime2()
-	{
-	}
-
 	public IEnumerator activate()
 	{
 		this.LavaOn = true;

@@ -9,10 +9,6 @@ public class LavaTime3 : MonoBehaviour
 
 	public bool LavaOn;
 
-	public LavaTime3()
-	{
-	}
-
 	public IEnumerator activate()
 	{
 		this.LavaOn = true;

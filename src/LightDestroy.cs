@@ -4,10 +4,6 @@ using UnityEngine;
 [Serializable]
 public class LightDestroy : MonoBehaviour
 {
-	public LightDestroy()
-	{
-	}
-
 	public void Destroy()
 	{
 		UnityEngine.Object.Destroy(base.gameObject);

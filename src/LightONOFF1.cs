@@ -15,10 +15,6 @@ public class LightONOFF1 : MonoBehaviour
 	/// </summary>
 	public bool torchIsLit;
 
-	public LightONOFF1()
-	{
-	}
-
 	public void activate()
 	{
 		this.torchIsLit = true;

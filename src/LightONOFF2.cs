@@ -12,10 +12,6 @@ public class LightONOFF2 : MonoBehaviour
 
 	public bool torchIsLit;
 
-	public LightONOFF2()
-	{
-	}
-
 	public void activate()
 	{
 		this.torchIsLit = true;

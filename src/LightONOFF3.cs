@@ -12,10 +12,6 @@ public class LightONOFF3 : MonoBehaviour
 
 	public bool torchIsLit;
 
-	public LightONOFF3()
-	{
-	}
-
 	public void activate()
 	{
 		this.torchIsLit = true;

@@ -9,10 +9,6 @@ public class PauseMenuBooleanMethod : MonoBehaviour
 
 	public bool pauseBoolean;
 
-	public PauseMenuBooleanMethod()
-	{
-	}
-
 	public void Start()
 	{
 		this.pauseWindow.SetActive(false);

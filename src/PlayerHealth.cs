@@ -21,10 +21,6 @@ public class PlayerHealth : MonoBehaviour
 
 	public float reachTime;
 
-	public PlayerHealth()
-	{
-	}
-
 	public void HealthBooster2()
 	{
 		this.health++;

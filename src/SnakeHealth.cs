@@ -6,10 +6,6 @@ public class SnakeHealth : MonoBehaviour
 {
 	public int health = 900;
 
-	public SnakeHealth()
-	{
-	}
-
 	public void Damage()
 	{
 		this.health -= 150;

@@ -6,10 +6,6 @@ public class lavatorchcontroller : MonoBehaviour
 {
 	public int NumberOfpit;
 
-	public lavatorchcontroller()
-	{
-	}
-
 	public void Start()
 	{
 		// The int Range upper bound is exclusive, so this yields 1, 2 or 3.

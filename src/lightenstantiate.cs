@@ -6,10 +6,6 @@ public class lightenstantiate : MonoBehaviour
 {
 	public GameObject lightOn;
 
-	public lightenstantiate()
-	{
-	}
-
 	public void activate()
 	{
 		UnityEngine.Object.Instantiate(this.lightOn, base.transform.position, base.transform.rotation);
