@@ -76,7 +76,7 @@ public class CaveBossExample
 		boss.target = Make("Boss Arena", 0, 0, 5).transform;
 		boss.target2 = Make("Boss Lair", 0, 0, 20).transform;
 
-		Make("overLight", 0, 10, 10).AddComponent<s>().DirectionalLight = Prefab<OverHeadLightDestroy>("OverHeadLight");
+		Make("overLight", 0, 10, 10).AddComponent<OverHeadLightSpawn>().DirectionalLight = Prefab<OverHeadLightDestroy>("OverHeadLight");
 		Make("Switch1", -10, 0, 0).AddComponent<SwitchOn1>().thePrefab = Prefab<DestroyLight1>("SwitchLight1");
 		Make("Switch2", 10, 0, 0).AddComponent<SwitchOn2>().thePrefab = Prefab<DestroyLight3>("switchLight3");
 		Make("Switch3", -10, 0, 10).AddComponent<SwichOn3>().thePrefab = Prefab<DestroyLight2>("switchLight2");

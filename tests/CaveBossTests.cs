@@ -27,7 +27,7 @@ public class CaveBossTests : Scene
 		Engine.Frame();
 		Assert.NotNull(Find("switchLight3(Clone)"));
 		Assert.True(Find("Boss").GetComponent<Move>().Switch20);
-		Assert.True(Find("overLight").GetComponent<s>().ONSwitch2);
+		Assert.True(Find("overLight").GetComponent<OverHeadLightSpawn>().ONSwitch2);
 		Assert.Equal(0.6f, Find("SpiderDoor2").transform.position.y, 3);
 		Assert.True(Find("WorkingSpider2").transform.position.z < 33);
 		Assert.Equal(34, Find("WorkingSpider2.2").transform.position.z);

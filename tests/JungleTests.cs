@@ -24,7 +24,7 @@ public class JungleTests : Scene
 		follow.Target2 = Make("Snake Den", 0, 0, 30).transform;
 		follow.Health = 10;
 		snake.AddComponent<SnakeHealth>();
-		Add<r>("FLAMESPLACEHOLDER").Flames = Prefab<FlamesOFF>("Flames");
+		Add<FlameOnOff>("FLAMESPLACEHOLDER").Flames = Prefab<FlamesOFF>("Flames");
 		Add<LightONOFF1>("TorchLighter1").lightOn = Prefab<LightDestroy>("Lighter1");
 		Add<LightONOFF2>("TorchLighter2").lightOn = Prefab<LightDestroy>("Lighter2");
 		Add<LightONOFF3>("TorchLighter3").lightOn = Prefab<LightDestroy>("Lighter3");

@@ -21,7 +21,7 @@ public class SpiderBossTests : Scene
 	{
 		player = Make("FPSController", 0, 0, -100);
 		player.tag = "Player";
-		Add<s>("Directional Light").DirectionalLight = Prefab<OverHeadLightDestroy>("OverHeadLight");
+		Add<OverHeadLightSpawn>("Directional Light").DirectionalLight = Prefab<OverHeadLightDestroy>("OverHeadLight");
 		Move spider = Add<Move>("Spider");
 		spider.target = spider.target2 = spider.transform;
 		GameObject prefab = Prefab<NavMeshAgent>("BossSpiter");
@@ -69,7 +69,7 @@ public class SpiderBossTests : Scene
 	{
 		Light(1);
 		Assert.NotNull(Find("SwitchLight(Clone)"));
-		Assert.True(Find("Directional Light").GetComponent<s>().ONSwitch1);
+		Assert.True(Find("Directional Light").GetComponent<OverHeadLightSpawn>().ONSwitch1);
 		Assert.True(Find("Spider").GetComponent<Move>().Switch10);
 		Assert.True(boss.GetComponent<BossSpiter>().Switch10);
 		Light(1);

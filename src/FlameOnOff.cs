@@ -4,7 +4,7 @@ using UnityEngine;
 /// Torch toggle: the first flameOn adds child flames and tells snake to follow; flameOff removes
 /// them.
 /// </summary>
-public class r : MonoBehaviour {
+public class FlameOnOff : MonoBehaviour {
 
 public bool ONOFF;
 

@@ -3,7 +3,7 @@ using UnityEngine;
 /// <summary>
 /// Spawns the DirectionalLight prefab once all four switch flags are true.
 /// </summary>
-public class s : MonoBehaviour {
+public class OverHeadLightSpawn : MonoBehaviour {
 
 	public GameObject DirectionalLight;
 	public bool ONSwitch1, ONSwitch2, ONSwitch3, ONSwitch4;
